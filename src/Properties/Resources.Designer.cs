@@ -182,7 +182,7 @@ namespace Modulo_GestionBienes.Properties {
         }
         
         /// <summary>
-        ///   Busca una cadena traducida similar a Bienes dados de Baja en alarma.
+        ///   Busca una cadena traducida similar a Bienes dados de Baja en alarma: {0}.
         /// </summary>
         internal static string BienesDadosDeBaja {
             get {
@@ -272,7 +272,7 @@ namespace Modulo_GestionBienes.Properties {
         }
         
         /// <summary>
-        ///   Busca una cadena traducida similar a Error al eliminar Color de Bien. Existen bienes a los que aún pertenece.
+        ///   Busca una cadena traducida similar a Error al eliminar Tamaño de Bien. Existen bienes a los que aún pertenece.
         /// </summary>
         internal static string ErrorEliminadoTamañoBienes {
             get {
@@ -425,7 +425,7 @@ namespace Modulo_GestionBienes.Properties {
         }
         
         /// <summary>
-        ///   Busca una cadena traducida similar a Tamaño y Color.
+        ///   Busca una cadena traducida similar a y.
         /// </summary>
         internal static string Y {
             get {

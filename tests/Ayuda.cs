@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BD;
+using Modulo_GestionBienes;
+using PGNucleo;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Pruebas {
+  /// <summary>
+  /// Each test: a fresh database, no antenna, a licence of its own and the host's main window with
+  /// the module.
+  /// </summary>
+  public abstract class Prueba : IDisposable {
+    protected readonly PGVentanaCliente Ventana;
+    readonly string _Carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+    protected Prueba(int limiteTags = PGLicencia.TramoSinLimite) {
+      Directory.CreateDirectory(_Carpeta);
+      Environment.SetEnvironmentVariable("BD_GESTIONBIENES", Path.Combine(_Carpeta, "bd.db"));
+      Environment.SetEnvironmentVariable("LECTOR_TAGS", null);
+      ContenedorCliente.Licencia = new Licencia(limiteTags);
+      Ventana = new PGVentanaCliente(new Modulo_GestionActivos());
+      Ventana.Show();
+    }
+
+    public void Dispose() {
+      foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+        f.Dispose();
+      Directory.Delete(_Carpeta, true);
+    }
+
+    protected class Licencia : PGLicencia {
+      readonly int _Limite;
+      public Licencia(int limite) { _Limite = limite; }
+      public override int GetLimiteUsuariosModulo(int idModulo) { return _Limite; }
+    }
+
+    /// <summary>Puts these tags in front of the antenna.</summary>
+    protected void Antena(params string[] tags) {
+      string fichero = Path.Combine(_Carpeta, Guid.NewGuid() + ".txt");
+      File.WriteAllLines(fichero, tags);
+      Environment.SetEnvironmentVariable("LECTOR_TAGS", fichero);
+    }
+
+    protected static void Sql(string sql, params object[] valores) {
+      using (BDDataContext dc = new BDDataContext())
+        dc.ExecuteCommand(sql, valores);
+    }
+
+    protected static List<T> Consulta<T>(string sql, params object[] valores) {
+      using (BDDataContext dc = new BDDataContext())
+        return dc.ExecuteQuery<T>(sql, valores).ToList();
+    }
+
+    /// <summary>Selects the main window's entry of this name and opens it.</summary>
+    protected void Abrir(string nombre, params Func<Form, bool>[] pasos) {
+      TreeView arbol = (TreeView)Ventana.Controls.Find("Arbol", true)[0];
+      arbol.SelectedNode = Todos(arbol.Nodes).First(n => n.Text == nombre);
+      Con(() => Pulsar(Ventana, "Abrir"), pasos);
+    }
+
+    static IEnumerable<TreeNode> Todos(TreeNodeCollection nodos) {
+      return nodos.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Todos(n.Nodes)));
+    }
+
+    /// <summary>
+    /// Runs the action; each step in turn gets the modal window on top, once one is open, and
+    /// answers false to be asked again at the next tick.
+    /// </summary>
+    protected static void Con(Action accion, params Func<Form, bool>[] pasos) {
+      int siguiente = 0;
+      Exception fallo = null;
+      Timer timer = new Timer { Interval = 100 };
+      timer.Tick += (s, e) => {
+        Form arriba = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
+        if (siguiente >= pasos.Length || arriba == null || fallo != null)
+          return;
+        int paso = siguiente++;
+        try {
+          if (!pasos[paso](arriba))
+            siguiente = paso;
+        }
+        catch (Exception ex) {
+          fallo = ex;
+          foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+            f.DialogResult = DialogResult.Cancel;
+        }
+      };
+      timer.Start();
+      try {
+        accion();
+      }
+      finally {
+        timer.Dispose();
+      }
+      if (fallo != null)
+        throw new Exception("Paso " + siguiente, fallo);
+      Xunit.Assert.Equal(pasos.Length, siguiente);
+    }
+
+    protected static T Control<T>(Control padre, string nombre) where T : Control { return (T)padre.Controls.Find(nombre, true)[0]; }
+
+    protected static bool Pulsar(Control padre, string nombre) {
+      Control<Button>(padre, nombre).PerformClick();
+      return true;
+    }
+
+    /// <summary>The text of a message box, which it then closes.</summary>
+    protected static Func<Form, bool> Mensaje(List<string> mensajes, string boton = "Aceptar") {
+      return f => {
+        mensajes.Add(Control<Label>(f, "Mensaje").Text);
+        return Pulsar(f, boton);
+      };
+    }
+  }
+}
