@@ -12,7 +12,11 @@ using Mono.Data.Sqlite;
 namespace BD {
   public class BDDataContext : DataContext {
     /// <summary>The database file is named by the environment variable BD_GESTIONBIENES.</summary>
-    public BDDataContext() : base(new ConexionSQLite(Environment.GetEnvironmentVariable("BD_GESTIONBIENES"))) { }
+    public BDDataContext() : this(new ConexionSQLite(Environment.GetEnvironmentVariable("BD_GESTIONBIENES"))) { }
+
+    readonly ConexionSQLite _Conexion;
+
+    BDDataContext(ConexionSQLite conexion) : base(conexion) { _Conexion = conexion; }
 
     public Table<ACT_Activo> ACT_Activos { get { return GetTable<ACT_Activo>(); } }
     public Table<ACT_ActivoDescripcion> ACT_ActivoDescripcions { get { return GetTable<ACT_ActivoDescripcion>(); } }
@@ -29,7 +33,7 @@ namespace BD {
 
     protected override void Dispose(bool disposing) {
       if (disposing)
-        Connection.Dispose();
+        _Conexion.Dispose();
       base.Dispose(disposing);
     }
   }

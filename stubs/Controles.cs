@@ -146,14 +146,14 @@ namespace PGNucleo {
 
     internal void Colocar() {
       _Cabecera.Visible = _MostrarCabecera;
-      _Cabecera.Size = new Size(Width - 8, _MostrarCabecera ? 40 : 0);
+      _Cabecera.Size = new Size(Width - 8, _MostrarCabecera ? 32 : 0);
       int y = _Cabecera.Bottom + SeparacionCabecera + 4;
       foreach (Campo campo in Configuracion.Where(c => c.Visible)) {
         campo.Titulo.Location = new Point(4, y + 3);
         campo.Control.SetBounds(130, y, 240, campo.Control.Height);
         campo.EtiquetaError.Location = new Point(376, y + 3);
         campo.EtiquetaError.MaximumSize = new Size(Math.Max(Width - 380, 60), 0);
-        y += Math.Max(campo.Control.Height, campo.EtiquetaError.Height) + campo.SeparacionVertical + 6;
+        y += Math.Max(campo.Control.Height, campo.EtiquetaError.Height) + campo.SeparacionVertical + 3;
       }
     }
 
