@@ -408,7 +408,7 @@ namespace Modulo_GestionBienes
             // A colour still referenced by any asset description cannot be deleted.
             if (color.ACT_ActivoDescripcions.Count > 0)
             {
-                PGMessageBox.Error(Resources.Accion_RecuperarBienes);     // Color en uso
+                PGMessageBox.Error(Resources.ErrorEliminadoColorBienes);     // Color en uso
                 return;
             }
 

@@ -242,6 +242,8 @@ namespace PGNucleo {
     [STAThread]
     static void Main() {
       Application.EnableVisualStyles();
+      // The database is made from the schema when there is none yet.
+      new BD.BDDataContext().Dispose();
       Type modulo = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "Modulo_*.dll")
         .SelectMany(f => Assembly.LoadFrom(f).GetTypes()).First(t => t.IsSubclassOf(typeof(PGModulo)) && !t.IsAbstract);
       Application.Run(new PGVentanaCliente((PGModulo)Activator.CreateInstance(modulo)));

@@ -72,11 +72,18 @@ namespace Pruebas {
     /// answers false to be asked again at the next tick.
     /// </summary>
     protected static void Con(Action accion, params Func<Form, bool>[] pasos) {
-      int siguiente = 0;
+      int siguiente = 0, sinRespuesta = 0;
       Exception fallo = null;
+      Action<Exception> Fallar = ex => {
+        fallo = ex;
+        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+          f.DialogResult = DialogResult.Cancel;
+      };
       Timer timer = new Timer { Interval = 100 };
       timer.Tick += (s, e) => {
         Form arriba = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
+        if (arriba != null && siguiente >= pasos.Length && fallo == null && ++sinRespuesta > 30)
+          Fallar(new Exception("Sin respuesta: " + arriba.Text));
         if (siguiente >= pasos.Length || arriba == null || fallo != null)
           return;
         int paso = siguiente++;
@@ -85,9 +92,7 @@ namespace Pruebas {
             siguiente = paso;
         }
         catch (Exception ex) {
-          fallo = ex;
-          foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-            f.DialogResult = DialogResult.Cancel;
+          Fallar(ex);
         }
       };
       timer.Start();
