@@ -80,6 +80,12 @@ namespace PGNucleo {
       Control.Dock = DockStyle.Fill;
     }
 
+    protected override void OnShown(EventArgs e) {
+      // A form shown inside is one of the open forms that Mono disables while a dialog is modal.
+      Control.Enabled = true;
+      base.OnShown(e);
+    }
+
     void Aceptar() {
       GestorClase gestor = Control as GestorClase;
       if (gestor != null) {

@@ -18,11 +18,11 @@ namespace Pruebas {
     protected readonly PGVentanaCliente Ventana;
     readonly string _Carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 
-    protected Prueba(int limiteTags = PGLicencia.TramoSinLimite) {
+    protected Prueba() {
       Directory.CreateDirectory(_Carpeta);
       Environment.SetEnvironmentVariable("BD_GESTIONBIENES", Path.Combine(_Carpeta, "bd.db"));
       Environment.SetEnvironmentVariable("LECTOR_TAGS", null);
-      ContenedorCliente.Licencia = new Licencia(limiteTags);
+      ContenedorCliente.Licencia = new Licencia(PGLicencia.TramoSinLimite);
       Ventana = new PGVentanaCliente(new Modulo_GestionActivos());
       Ventana.Show();
     }
@@ -69,20 +69,32 @@ namespace Pruebas {
 
     /// <summary>
     /// Runs the action; each step in turn gets the modal window on top, once one is open, and
-    /// answers false to be asked again at the next tick.
+    /// answers false to be asked again at the next tick. A step may open another modal window: a
+    /// new timer serves each tick, since Mono does not raise a timer's Tick inside its own handler.
     /// </summary>
     protected static void Con(Action accion, params Func<Form, bool>[] pasos) {
       int siguiente = 0, sinRespuesta = 0;
+      bool terminado = false;
       Exception fallo = null;
       Action<Exception> Fallar = ex => {
         fallo = ex;
         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
           f.DialogResult = DialogResult.Cancel;
       };
-      Timer timer = new Timer { Interval = 100 };
-      timer.Tick += (s, e) => {
+      Timer timer = null;
+      EventHandler tick = null;
+      Action programar = () => {
+        timer = new Timer { Interval = 100 };
+        timer.Tick += tick;
+        timer.Start();
+      };
+      tick = (s, e) => {
+        ((Timer)s).Dispose();
+        if (terminado)
+          return;
+        programar();
         Form arriba = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
-        if (arriba != null && siguiente >= pasos.Length && fallo == null && ++sinRespuesta > 30)
+        if (arriba != null && fallo == null && ++sinRespuesta > 300)
           Fallar(new Exception("Sin respuesta: " + arriba.Text));
         if (siguiente >= pasos.Length || arriba == null || fallo != null)
           return;
@@ -95,12 +107,16 @@ namespace Pruebas {
           Fallar(ex);
         }
       };
-      timer.Start();
+      System.Threading.ThreadExceptionEventHandler error = (s, e) => Fallar(e.Exception);
+      Application.ThreadException += error;
+      programar();
       try {
         accion();
       }
       finally {
+        terminado = true;
         timer.Dispose();
+        Application.ThreadException -= error;
       }
       if (fallo != null)
         throw new Exception("Paso " + siguiente, fallo);
@@ -114,9 +130,14 @@ namespace Pruebas {
       return true;
     }
 
+    /// <summary>Runs the section window's Guardar command; a message box fails the test.</summary>
+    protected static void Guardar(Form seccion) { Con(() => Pulsar(seccion, "Guardar")); }
+
     /// <summary>The text of a message box, which it then closes.</summary>
     protected static Func<Form, bool> Mensaje(List<string> mensajes, string boton = "Aceptar") {
       return f => {
+        if (!(f is PGMessageBox))
+          return false;
         mensajes.Add(Control<Label>(f, "Mensaje").Text);
         return Pulsar(f, boton);
       };

@@ -56,7 +56,7 @@ namespace Pruebas {
       Con(() => Ventana_.Close(), Mensaje(mensajes, "No"));
       Assert.Equal(new[] { "Hay datos sin guardar. ¿Desea cerrar la ventana y perderlos?" }, mensajes);
 
-      Pulsar(Ventana_, "Guardar");
+      Guardar(Ventana_);
       Assert.Equal(new[] { "SILLON", "MESA" }, Columna("ACT_Tipo", "Nombre"));
       Assert.Equal(new[] { null, "De comedor" }, Columna("ACT_Tipo", "Descripcion"));
       Assert.Equal(new[] { 1, 1 }, Consulta<int>("SELECT IDCategoria FROM ACT_Tipo"));
@@ -86,7 +86,7 @@ namespace Pruebas {
 
     [Fact]
     public void NoEliminaUnTipoTamanoOColorQueUsaUnBien() {
-      Sql("INSERT INTO ACT_Activo (Fecha, IDPerfil, IDTipo, IDUsuario) VALUES ('2026-01-01', -2, 1, 1)");
+      Sql("INSERT INTO ACT_Activo (Fecha, IDPerfil, IDTipo, IDUsuario) VALUES ({0}, -2, 1, 1)", System.DateTime.Now);
       Sql("INSERT INTO ACT_ActivoDescripcion VALUES (1, 1, 1)");
       Abrir(Apartado);
       List<string> mensajes = new List<string>();
