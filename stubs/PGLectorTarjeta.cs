@@ -26,7 +26,7 @@ namespace PGNucleo {
 
       _Pendientes = new Queue<byte[]>(File.ReadAllLines(fichero).Select(l => l.Trim()).Where(l => l.Length > 0)
         .Select(l => Enumerable.Range(0, l.Length / 2).Select(i => Convert.ToByte(l.Substring(i * 2, 2), 16)).ToArray()));
-      _Timer = new Timer { Interval = 50 };
+      _Timer = new Timer { Interval = 300 };
       _Timer.Tick += Leer;
       _Timer.Start();
       return true;

@@ -56,6 +56,23 @@ namespace Pruebas {
         return dc.ExecuteQuery<T>(sql, valores).ToList();
     }
 
+    /// <summary>Types SILLA and MESA, sizes Grande and Pequeño, colours Rojo and Azul.</summary>
+    protected static void Catalogos() {
+      Sql("INSERT INTO ACT_Tipo (Nombre, IDCategoria) VALUES ('SILLA', 1), ('MESA', 1)");
+      Sql("INSERT INTO ACT_Tamano (Texto) VALUES ('Grande'), ('Pequeño')");
+      Sql("INSERT INTO ACT_Color (Texto) VALUES ('Rojo'), ('Azul')");
+    }
+
+    /// <summary>A good of this type, colour and size, with its tag.</summary>
+    protected static void Bien(string tag, int tipo, int color, int tamano, string fechaEnAlarma = null) {
+      Sql("INSERT INTO ACT_Activo (Fecha, IDPerfil, IDTipo, IDUsuario, Descripcion) VALUES ({0}, -2, {1}, 1, 'Bien')", DateTime.Now, tipo);
+      if (fechaEnAlarma != null)
+        Sql("UPDATE ACT_Activo SET FechaEnAlarma = {0} WHERE ID = (SELECT MAX(ID) FROM ACT_Activo)", DateTime.Parse(fechaEnAlarma));
+      Sql("INSERT INTO ACT_ActivoDescripcion (IDActivo, IDColor, IDTamano) SELECT MAX(ID), {0}, {1} FROM ACT_Activo", color, tamano);
+      Sql("INSERT INTO REC_Recurso (NSerie, Texto, IDTipoRecurso) VALUES ({0}, '', -57)", tag + "TT");
+      Sql("INSERT INTO ACT_Activo_Recurso (IDRecurso, IDActivo) SELECT MAX(r.ID), MAX(a.ID) FROM REC_Recurso r, ACT_Activo a");
+    }
+
     /// <summary>Selects the main window's entry of this name and opens it.</summary>
     protected void Abrir(string nombre, params Func<Form, bool>[] pasos) {
       TreeView arbol = (TreeView)Ventana.Controls.Find("Arbol", true)[0];

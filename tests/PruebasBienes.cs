@@ -12,22 +12,10 @@ namespace Pruebas {
     readonly List<string> _Mensajes = new List<string>();
 
     public PruebasBienes() {
-      Sql("INSERT INTO ACT_Tipo (Nombre, IDCategoria) VALUES ('SILLA', 1), ('MESA', 1)");
-      Sql("INSERT INTO ACT_Tamano (Texto) VALUES ('Grande'), ('Pequeño')");
-      Sql("INSERT INTO ACT_Color (Texto) VALUES ('Rojo'), ('Azul')");
+      Catalogos();
       Bien("A1", 1, 1, 1);
       Bien("A2", 1, 1, 1);
       Sql("INSERT INTO ACT_Historico (IDActivo, Fecha) VALUES (1, {0})", DateTime.Now);
-    }
-
-    /// <summary>A good of this type, colour and size, with its tag.</summary>
-    protected static void Bien(string tag, int tipo, int color, int tamano, string fechaEnAlarma = null) {
-      Sql("INSERT INTO ACT_Activo (Fecha, IDPerfil, IDTipo, IDUsuario, Descripcion) VALUES ({0}, -2, {1}, 1, 'Bien')", DateTime.Now, tipo);
-      if (fechaEnAlarma != null)
-        Sql("UPDATE ACT_Activo SET FechaEnAlarma = {0} WHERE ID = (SELECT MAX(ID) FROM ACT_Activo)", DateTime.Parse(fechaEnAlarma));
-      Sql("INSERT INTO ACT_ActivoDescripcion (IDActivo, IDColor, IDTamano) SELECT MAX(ID), {0}, {1} FROM ACT_Activo", color, tamano);
-      Sql("INSERT INTO REC_Recurso (NSerie, Texto, IDTipoRecurso) VALUES ({0}, '', -57)", tag + "TT");
-      Sql("INSERT INTO ACT_Activo_Recurso (IDRecurso, IDActivo) SELECT MAX(r.ID), MAX(a.ID) FROM REC_Recurso r, ACT_Activo a");
     }
 
     FBienes Seccion { get { return Application.OpenForms.OfType<FBienes>().Single(); } }
