@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
+using PGNucleo.Clases.Areas.PGBuscador;
 
 namespace PGNucleo {
   public class PGMessageBox : Form {
@@ -242,6 +243,8 @@ namespace PGNucleo {
       }
       else if (accion != null)
         accion.EjecutarAccion(null, this);
+      else
+        new PGVentanaInforme((PGVistaInforme)nodo.Tag).Show(this);
     }
 
     /// <summary>Starts the main window with the module found beside this program.</summary>

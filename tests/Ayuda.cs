@@ -76,7 +76,7 @@ namespace Pruebas {
     /// <summary>Selects the main window's entry of this name and opens it.</summary>
     protected void Abrir(string nombre, params Func<Form, bool>[] pasos) {
       TreeView arbol = (TreeView)Ventana.Controls.Find("Arbol", true)[0];
-      arbol.SelectedNode = Todos(arbol.Nodes).First(n => n.Text == nombre);
+      arbol.SelectedNode = Todos(arbol.Nodes).First(n => n.Text == nombre || n.FullPath == nombre);
       Con(() => Pulsar(Ventana, "Abrir"), pasos);
     }
 
