@@ -46,7 +46,6 @@ namespace PGNucleo.Clases.Areas.PGBuscador {
   /// <summary>A list filled by comandoSql; its first, empty entry means any.</summary>
   public class PGCampoBusqueda_ComboBox : PGCampoBusqueda {
     readonly string _ComandoSql, _CampoValor, _CampoTexto;
-    readonly List<object> _Valores = new List<object> { null };
 
     public PGCampoBusqueda_ComboBox(string campo, string titulo, string comandoSql, string campoValor, string campoTexto) : base(campo, titulo) {
       _ComandoSql = comandoSql;
@@ -55,13 +54,15 @@ namespace PGNucleo.Clases.Areas.PGBuscador {
     }
 
     internal override Control CrearControl(DbConnection conexion) {
-      ComboBox lista = new ComboBox { Name = Campo, DropDownStyle = ComboBoxStyle.DropDownList };
+      // The values stay with the control: each report window reads the list anew.
+      List<object> valores = new List<object> { null };
+      ComboBox lista = new ComboBox { Name = Campo, DropDownStyle = ComboBoxStyle.DropDownList, Tag = valores };
       lista.Items.Add("");
       using (DbCommand comando = conexion.CreateCommand()) {
         comando.CommandText = _ComandoSql;
         using (DbDataReader lector = comando.ExecuteReader())
           while (lector.Read()) {
-            _Valores.Add(lector[_CampoValor]);
+            valores.Add(lector[_CampoValor]);
             lista.Items.Add(Convert.ToString(lector[_CampoTexto]));
           }
       }
@@ -70,7 +71,7 @@ namespace PGNucleo.Clases.Areas.PGBuscador {
     }
 
     internal override void Filtrar(Control control, DbCommand comando, List<string> condiciones) {
-      object valor = _Valores[((ComboBox)control).SelectedIndex];
+      object valor = ((List<object>)control.Tag)[((ComboBox)control).SelectedIndex];
       if (valor != null)
         Condicion(comando, condiciones, "=", valor);
     }
@@ -145,27 +146,28 @@ namespace PGNucleo.Clases.Areas.PGBuscador {
     }
 
     void Buscar() {
+      DataTable tabla = new DataTable();
       using (BDDataContext dc = new BDDataContext()) {
         dc.Connection.Open();
-        DbCommand comando = dc.Connection.CreateCommand();
-        List<string> condiciones = new List<string>();
-        foreach (KeyValuePair<PGCampoBusqueda, Control> entrada in _Entradas)
-          entrada.Key.Filtrar(entrada.Value, comando, condiciones);
-        comando.CommandText = "SELECT * FROM (" + _Config.VistaSQL + ") AS v"
-          + (condiciones.Count > 0 ? " WHERE " + string.Join(" AND ", condiciones) : "")
-          + " ORDER BY " + _Config.CampoOrden + (_Config.OrdenarAscendente ? "" : " DESC");
-        DataTable tabla = new DataTable();
-        using (DbDataReader lector = comando.ExecuteReader()) {
-          for (int i = 0; i < lector.FieldCount; i++)
-            tabla.Columns.Add(lector.GetName(i), typeof(object));
-          while (lector.Read()) {
-            object[] valores = new object[lector.FieldCount];
-            lector.GetValues(valores);
-            tabla.Rows.Add(valores);
+        using (DbCommand comando = dc.Connection.CreateCommand()) {
+          List<string> condiciones = new List<string>();
+          foreach (KeyValuePair<PGCampoBusqueda, Control> entrada in _Entradas)
+            entrada.Key.Filtrar(entrada.Value, comando, condiciones);
+          comando.CommandText = "SELECT * FROM (" + _Config.VistaSQL + ") AS v"
+            + (condiciones.Count > 0 ? " WHERE " + string.Join(" AND ", condiciones) : "")
+            + " ORDER BY " + _Config.CampoOrden + (_Config.OrdenarAscendente ? "" : " DESC");
+          using (DbDataReader lector = comando.ExecuteReader()) {
+            for (int i = 0; i < lector.FieldCount; i++)
+              tabla.Columns.Add(lector.GetName(i), typeof(object));
+            while (lector.Read()) {
+              object[] valores = new object[lector.FieldCount];
+              lector.GetValues(valores);
+              tabla.Rows.Add(valores);
+            }
           }
         }
-        _Resultados.DataSource = tabla;
       }
+      _Resultados.DataSource = tabla;
     }
   }
 }
