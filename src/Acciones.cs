@@ -159,7 +159,7 @@ namespace Modulo_GestionBienes
 								ACT_Activo ac = dc.ACT_Activos.FirstOrDefault(x => x.ID == idActivo);
 								if (ac == null)
 								{
-									return;
+									continue;
 								}
 								if (ac.ACT_Activo_Recursos.Count > 0)
 								{

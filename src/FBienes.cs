@@ -258,8 +258,9 @@ namespace Modulo_GestionBienes
                                         PGMessageBox.Error("Se ha superado el número de tags de bienes licenciados.");
                                         finalizado = true;
                                         // This leaves only the current group. Tags of this group
-                                        // queued before the limit was reached stay pending, but
-                                        // its grid row is not refreshed.
+                                        // queued before the limit was reached stay pending, and
+                                        // its grid row counts only those.
+                                        cantidad -= grupo.Codigos.Count - grupo.Codigos.IndexOf(codigoTag);
                                         break;
                                     }
 
@@ -295,12 +296,12 @@ namespace Modulo_GestionBienes
                                 _Num_Tags++;
                             }
 
+                            InsertarFilaBienes(indiceFila, tipo, color, tam, cantidad);
+
                             // Stops the remaining groups once the limit has been hit inside any
                             // group.
                             if (finalizado)
                                 break;
-
-                            InsertarFilaBienes(indiceFila, tipo, color, tam, cantidad);
                         }
 
                     }
@@ -398,7 +399,7 @@ namespace Modulo_GestionBienes
                                     {
                                         var fila = _DGVBienes.Rows.Add();
                                         indiceFila = fila;
-                                        cantidad = grupo.Codigos.Count;
+                                        cantidad = 0;
                                     }
                                     else
                                     {

@@ -160,7 +160,7 @@ namespace Modulo_GestionBienes
                 return;
 
             // The row is repainted only when the dialog is accepted. The entity itself is written
-            // by the accept handler before the duplicate check runs.
+            // by the accept handler once the duplicate check passes.
             if (GestionarTipo(tipo))
                 EscribirTipoEnFila(_DGVTipo.SelectedRows[0].Index, tipo);
         }
@@ -227,8 +227,6 @@ namespace Modulo_GestionBienes
 
         private bool DialogoTipo_OnAceptar(object sender)
         {
-            (((sender as PGDialogoModal).Control) as GestorClase).LeerDatosDeControles();
-
 
             // Comprobar que nombre mismo de tipo no existe
             if (_LTipos.Any(x => x != ((sender as PGDialogoModal).Control as GestorClase).Objeto as ACT_Tipo && x.Nombre.ToUpper() == (((sender as PGDialogoModal).Control as GestorClase)["Nombre"].Valor).ToString().ToUpper()))
@@ -240,6 +238,7 @@ namespace Modulo_GestionBienes
                 return false;
             }
 
+            (((sender as PGDialogoModal).Control) as GestorClase).LeerDatosDeControles();
             return true;
         }
 
@@ -343,8 +342,6 @@ namespace Modulo_GestionBienes
 
         private bool DialogoTamano_OnAceptar(object sender)
         {
-            (((sender as PGDialogoModal).Control) as GestorClase).LeerDatosDeControles();
-
             // Comprobar que nombre mismo de tipo no existe
             if (_LTamano.Any(x => x != ((sender as PGDialogoModal).Control as GestorClase).Objeto as ACT_Tamano && x.Texto.ToUpper() == (((sender as PGDialogoModal).Control as GestorClase)["Texto"].Valor).ToString().ToUpper()))
             {
@@ -354,6 +351,7 @@ namespace Modulo_GestionBienes
                 return false;
             }
 
+            (((sender as PGDialogoModal).Control) as GestorClase).LeerDatosDeControles();
             return true;
         }
 
@@ -457,8 +455,6 @@ namespace Modulo_GestionBienes
 
         private bool DialogoColor_OnAceptar(object sender)
         {
-            (((sender as PGDialogoModal).Control) as GestorClase).LeerDatosDeControles();
-
             // Comprobar que nombre mismo de tipo no existe
             if (_LColor.Any(x => x != ((sender as PGDialogoModal).Control as GestorClase).Objeto as ACT_Color && x.Texto.ToUpper() == (((sender as PGDialogoModal).Control as GestorClase)["Texto"].Valor).ToString().ToUpper()))
             {
@@ -468,6 +464,7 @@ namespace Modulo_GestionBienes
                 return false;
             }
 
+            (((sender as PGDialogoModal).Control) as GestorClase).LeerDatosDeControles();
             return true;
         }
 

@@ -75,11 +75,10 @@ namespace Modulo_GestionBienes
                     IDTamanoDefecto = ListaTamanos.First().ID;
                 }
 
-                // With no default, GetValueOrDefault writes 0 into the combo rather than leaving
-                // it null.
-                _GCAltaBienes["IDTipo"].Valor = IDTipoDefecto.GetValueOrDefault();
-                _GCAltaBienes["IDColor"].Valor = IDColorDefecto.GetValueOrDefault();
-                _GCAltaBienes["IDTamano"].Valor = IDTamanoDefecto.GetValueOrDefault();
+                // With no default, the combo is left null.
+                _GCAltaBienes["IDTipo"].Valor = IDTipoDefecto;
+                _GCAltaBienes["IDColor"].Valor = IDColorDefecto;
+                _GCAltaBienes["IDTamano"].Valor = IDTamanoDefecto;
             }
             else
             {
@@ -115,8 +114,7 @@ namespace Modulo_GestionBienes
             }
             else
             {
-                // Only checks for null; a value of 0 written in FAlta_Load still enables the Start
-                // button.
+                // Reading starts only once type, colour and size are all chosen.
                 _BIniciar.Enabled = _GCAltaBienes["IDTipo"].Valor != null &&
                                 _GCAltaBienes["IDColor"].Valor != null &&
                                 _GCAltaBienes["IDTamano"].Valor != null;

@@ -76,11 +76,10 @@ namespace Modulo_GestionBienes
             {
                 _ListaRecuperados.Add(codificadoEnHexadecimal);
                 _ContadorRecuperados++;
-                // Unlike the messages, the counter label is written without Invoke.
-                _LContador.Text = _ContadorRecuperados.ToString();
 
                 this.Invoke(new Action(() =>
                 {
+                    _LContador.Text = _ContadorRecuperados.ToString();
                     MostrarMensajeEstado("Bien recuperado");
                 }));
             }

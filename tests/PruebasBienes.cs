@@ -118,8 +118,10 @@ namespace Pruebas {
     public void ElLimiteDeLaLicenciaDetieneElRegistro() {
       ContenedorCliente.Licencia = new Licencia(3);
       Abrir("Apartado de Bienes");
-      Boton("BotonNuevo", Iniciar(1, 1, 1, "B1", "B2"), Detener(2), Mensaje(_Mensajes));
+      Boton("BotonNuevo", Iniciar(2, 2, 2, "B1", "B2"), Detener(2), Mensaje(_Mensajes));
       Assert.Equal(new[] { "Se ha superado el número de tags de bienes licenciados." }, _Mensajes);
+      // The new class's row counts the tag queued before the limit.
+      Assert.Equal(new[] { "SILLA/Grande/Rojo/2", "MESA/Pequeño/Azul/1" }, Filas());
       Guardar(Seccion);
       Assert.Equal(new[] { "A1TT", "A2TT", "B1TT" }, Consulta<string>("SELECT NSerie FROM REC_Recurso ORDER BY ID"));
     }

@@ -82,6 +82,11 @@ namespace Pruebas {
       Boton("Tamano", "Editar", 0, Rellenar("Texto", "GRANDE"));
       Assert.Single(Control<DataGridView>(Ventana_, "_DGVTipo").Rows.Cast<DataGridViewRow>());
       Assert.True(((PGIFormularioConfiguracion)Ventana_).HayDatosModificados());
+      // A name refused, then Cancelar: the entry keeps its own.
+      Boton("Tipo", "Nuevo", -1, Rellenar("Nombre", "MESA"));
+      Boton("Tipo", "Editar", 0, Rellenar("Nombre", "mesa"), f => Pulsar(f, "Cancelar"));
+      Guardar(Ventana_);
+      Assert.Equal(new[] { "SILLA", "MESA" }, Columna("ACT_Tipo", "Nombre"));
     }
 
     [Fact]
