@@ -235,8 +235,7 @@ namespace Modulo_GestionBienes
 
                             if (indiceFila == -1)
                             {
-                                var fila = _DGVBienes.Rows.Add();
-                                indiceFila = fila;
+                                indiceFila = _DGVBienes.Rows.Add();
                                 cantidad = grupo.Codigos.Count;
                             }
                             else
@@ -397,8 +396,7 @@ namespace Modulo_GestionBienes
 
                                     if (indiceFila == -1)
                                     {
-                                        var fila = _DGVBienes.Rows.Add();
-                                        indiceFila = fila;
+                                        indiceFila = _DGVBienes.Rows.Add();
                                         cantidad = 0;
                                     }
                                     else

@@ -102,7 +102,7 @@ namespace Modulo_GestionBienes
             this.Controls.Add(this._BIniciar);
             this.Controls.Add(this._GCAltaBienes);
             this.Name = "FGestion";
-            this.Load += new System.EventHandler(this.FAlta_Load);
+            this.Load += new System.EventHandler(this.FGestion_Load);
             ((System.ComponentModel.ISupportInitialize)(this._GCAltaBienes)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -16,7 +16,7 @@ namespace Modulo_GestionBienes
     public partial class FGestion : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
         /// <summary>
-        /// One reader per form; TagLeido is subscribed once in FAlta_Load and reading is started
+        /// One reader per form; TagLeido is subscribed once in FGestion_Load and reading is started
         /// and stopped by the buttons.
         /// </summary>
         private PGLectorTarjeta lector = new PGLectorTarjeta();
@@ -50,7 +50,7 @@ namespace Modulo_GestionBienes
             InitializeComponent();
         }
 
-        private void FAlta_Load(object sender, EventArgs e)
+        private void FGestion_Load(object sender, EventArgs e)
         {
             if (Alta)
             {
